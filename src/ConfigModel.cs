@@ -12,7 +12,7 @@ namespace IrisSetting
         /// <returns>参数值</returns>
         public static string GetAppConfig(string strKey)
         {
-            string file = System.Windows.Forms.Application.StartupPath + "\\irisRefactor.exe";
+            string file = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "irisRefactor.exe");
             Configuration config = ConfigurationManager.OpenExeConfiguration(file);
             foreach (string key in config.AppSettings.Settings.AllKeys)
             {
@@ -31,7 +31,7 @@ namespace IrisSetting
         /// <param name="newValue">参数值（更新信息）</param>
         public static void UpdateAppConfig(string newKey, string newValue)
         {
-            string file = System.Windows.Forms.Application.StartupPath + "\\irisRefactor.exe";
+            string file = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "irisRefactor.exe");
             Configuration config = ConfigurationManager.OpenExeConfiguration(file);
             config.AppSettings.Settings[newKey].Value = newValue;
             config.Save();
